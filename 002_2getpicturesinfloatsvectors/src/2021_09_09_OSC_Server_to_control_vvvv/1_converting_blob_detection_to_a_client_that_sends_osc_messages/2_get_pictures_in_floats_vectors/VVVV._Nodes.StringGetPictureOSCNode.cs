@@ -1,0 +1,58 @@
+namespace VVVV.Nodes {
+    using System;
+    using System.ComponentModel.Composition;
+    using VVVV.PluginInterfaces.V2;
+    using VVVV.Core.Logging;
+
+    [PluginInfo(Name = "GetPictureOSC", Category = "String", Help = "Basic template with one string in/out", Tags = "")]
+    public class StringGetPictureOSCNode : IPluginEvaluate {
+        [Input("PictureInString")]
+        private ISpread<string> FInput;
+
+        [Output("PictureInBooleaans")]
+        private ISpread<bool> FOutput;
+
+        [Output("PictureInFloats")]
+        private ISpread<double> FOutput2;
+        
+
+        [Import()]
+        private ILogger FLogger;
+
+        //called when data for any output pin is requested
+        public void Evaluate(int SpreadMax) {
+            string pic = FInput[0];
+            FOutput2.SliceCount = pic.Length;
+            for(int i = 0; i < FOutput2.SliceCount; i++){
+                if(pic[i] == '0')
+                {
+                    FOutput2[i] = 0;
+                }else if(pic[i] == '9'){
+                    FOutput2[i] = 1;
+                }else if(pic[i] == '1')
+                {
+                    FOutput2[i] = 0.11;
+                }else if(pic[i] == '2'){
+                    FOutput2[i] = 0.22;
+                }else if(pic[i] == '3')
+                {
+                    FOutput2[i] = 0.33;
+                }else if(pic[i] == '4'){
+                    FOutput2[i] = 0.44;
+                }else if(pic[i] == '5')
+                {
+                    FOutput2[i] = 0.55;
+                }else if(pic[i] == '6'){
+                    FOutput2[i] = 0.66;
+                }else if(pic[i] == '7')
+                {
+                    FOutput2[i] = 0.77;
+                }else{
+                    FOutput2[i] = 0.88;
+                }
+                
+            }
+
+        }
+    }
+}
