@@ -4,23 +4,14 @@ using System.Collections.Generic;
 
 namespace VVVV.PluginInterfaces.V1
 {
-	class Placeholder
-	{
-	}
 }
 
 namespace VVVV.Utils.VColor
 {
-	class Placeholder
-	{
-	}
 }
 
 namespace VVVV.Utils.VMath
 {
-	class Placeholder
-	{
-	}
 }
 
 namespace VVVV.Core.Logging
