@@ -32,6 +32,10 @@ namespace VVVV.Nodes
 		public void Evaluate(int SpreadMax)
 		{
 			FOutput.SliceCount = FIsWhite.SliceCount;
+			for (int i = 0; i < FOutput.SliceCount; i++)
+			{
+				FOutput[i] = FIsWhite[i] ? "9" : "0";
+			}
 		}
 	}
 }
