@@ -23,7 +23,9 @@ namespace VVVV.Nodes {
         public void Evaluate(int SpreadMax) {
             string pic = FInput[0];
             FOutput2.SliceCount = pic.Length;
+            FOutput.SliceCount = pic.Length;
             for(int i = 0; i < FOutput2.SliceCount; i++){
+                FOutput[i] = pic[i] != '0';
                 if(pic[i] == '0')
                 {
                     FOutput2[i] = 0;
