@@ -1,4 +1,4 @@
-// Stand-in for the vvvv host: creates a node by name, fills its inputs, evaluates it, prints its outputs.
+// Stand-in for the vvvv host: runs a node on the given slices and prints its outputs.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -25,7 +25,7 @@ namespace VVVV.Host
 				var spread = (IList)Activator.CreateInstance(typeof(Spread<>).MakeGenericType(sliceType));
 				if (pin is InputAttribute)
 					foreach (var slice in slices)
-						spread.Add(Convert.ChangeType(slice, sliceType));
+						spread.Add(Convert.ChangeType(slice, sliceType, CultureInfo.InvariantCulture));
 				else
 					outputs.Add(pin.Name, spread);
 				field.SetValue(plugin, spread);

@@ -1,4 +1,4 @@
-// Stand-in for vvvv's plug-in interfaces: the members the nodes use, and a spread for the host.
+// Stand-in for vvvv's plug-in interfaces, with a spread for the host.
 using System;
 using System.Collections.Generic;
 

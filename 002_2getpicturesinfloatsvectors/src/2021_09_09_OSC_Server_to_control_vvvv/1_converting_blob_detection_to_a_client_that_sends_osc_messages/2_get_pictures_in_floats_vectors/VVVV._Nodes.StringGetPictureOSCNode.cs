@@ -21,7 +21,7 @@ namespace VVVV.Nodes {
 
         //called when data for any output pin is requested
         public void Evaluate(int SpreadMax) {
-            string pic = FInput[0];
+            string pic = FInput.SliceCount > 0 ? FInput[0] ?? "" : "";
             FOutput2.SliceCount = pic.Length;
             FOutput.SliceCount = pic.Length;
             for(int i = 0; i < FOutput2.SliceCount; i++){
