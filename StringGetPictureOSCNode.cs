@@ -10,10 +10,10 @@ namespace VVVV.Nodes {
         private ISpread<string> FInput;
 
         [Output("PictureInBooleaans")]
-        private ISpread<bool> FOutput;
+        private ISpread<bool> FBooleans;
 
         [Output("PictureInFloats")]
-        private ISpread<double> FOutput2;
+        private ISpread<double> FFloats;
         
 
         [Import()]
@@ -22,35 +22,35 @@ namespace VVVV.Nodes {
         //called when data for any output pin is requested
         public void Evaluate(int SpreadMax) {
             string pic = FInput.SliceCount > 0 ? FInput[0] ?? "" : "";
-            FOutput2.SliceCount = pic.Length;
-            FOutput.SliceCount = pic.Length;
-            for(int i = 0; i < FOutput2.SliceCount; i++){
-                FOutput[i] = pic[i] != '0';
+            FFloats.SliceCount = pic.Length;
+            FBooleans.SliceCount = pic.Length;
+            for(int i = 0; i < FFloats.SliceCount; i++){
+                FBooleans[i] = pic[i] != '0';
                 if(pic[i] == '0')
                 {
-                    FOutput2[i] = 0;
+                    FFloats[i] = 0;
                 }else if(pic[i] == '9'){
-                    FOutput2[i] = 1;
+                    FFloats[i] = 1;
                 }else if(pic[i] == '1')
                 {
-                    FOutput2[i] = 0.11;
+                    FFloats[i] = 0.11;
                 }else if(pic[i] == '2'){
-                    FOutput2[i] = 0.22;
+                    FFloats[i] = 0.22;
                 }else if(pic[i] == '3')
                 {
-                    FOutput2[i] = 0.33;
+                    FFloats[i] = 0.33;
                 }else if(pic[i] == '4'){
-                    FOutput2[i] = 0.44;
+                    FFloats[i] = 0.44;
                 }else if(pic[i] == '5')
                 {
-                    FOutput2[i] = 0.55;
+                    FFloats[i] = 0.55;
                 }else if(pic[i] == '6'){
-                    FOutput2[i] = 0.66;
+                    FFloats[i] = 0.66;
                 }else if(pic[i] == '7')
                 {
-                    FOutput2[i] = 0.77;
+                    FFloats[i] = 0.77;
                 }else{
-                    FOutput2[i] = 0.88;
+                    FFloats[i] = 0.88;
                 }
                 
             }
